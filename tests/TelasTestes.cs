@@ -1,6 +1,5 @@
 using DataLayer.Model;
 using SistemaControleOrcamentario;
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
