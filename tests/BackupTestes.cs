@@ -29,7 +29,6 @@ namespace Testes
         [Fact]
         public void CreateBackupGravaOBancoComprimido()
         {
-            DataLayerTestes.NovaConta();
             var antes = Directory.GetFiles(Pasta + "bk");
 
             Server.CreateBackup();
