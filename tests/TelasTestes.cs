@@ -91,5 +91,31 @@ namespace Testes
             Assert.Equal(-50M, saldos.Single(s => s.Conta.ID == origem.ID).Saldo);
             Assert.Equal(50M, saldos.Single(s => s.Conta.ID == destino.ID).Saldo);
         }
+
+        [Fact]
+        public void TransferenciaSemValorAvisaENaoLanca()
+        {
+            var origem = DataLayerTestes.NovaConta();
+            var tela = Abrir<SistemaControleOrcamentario.Forms.Transferencia>("mnuTransferencia");
+            var cbOrigem = Campo<ComboBox>(tela, "cbContaOrigem");
+            cbOrigem.SelectedItem = cbOrigem.Items.Cast<Conta>().Single(c => c.ID == origem.ID);
+            var avisos = new List<string>();
+            var fechar = new Timer { Interval = 100 };
+            fechar.Tick += (s, e) =>
+            {
+                foreach (var aviso in Application.OpenForms.Cast<Form>().Where(f => !(f is Principal) && f.MdiParent == null).ToList())
+                {
+                    avisos.Add(aviso.Text);
+                    aviso.Close();
+                }
+            };
+            fechar.Start();
+
+            Campo<Button>(tela, "btnLancar").PerformClick();
+            fechar.Stop();
+
+            Assert.Equal(new[] { "TRANSFERÊNCIA" }, avisos);
+            Assert.Equal(0M, Conta.GetAllSaldo().Single(s => s.Conta.ID == origem.ID).Saldo);
+        }
     }
 }

@@ -26,13 +26,19 @@ namespace SistemaControleOrcamentario.Forms
         {
            
 
-                // With no ValueMember, SelectedValue is the Conta item itself. decimal.Parse uses
-                // the current culture and throws on empty or non-numeric text.
+                // With no ValueMember, SelectedValue is the Conta item itself. The amount is read in
+                // the current culture; empty or non-numeric text is reported and nothing is saved.
+                decimal valor;
+                if (!decimal.TryParse(txtValor.Text, out valor))
+                {
+                    MessageBox.Show("VALOR INVÁLIDO", "TRANSFERÊNCIA");
+                    return;
+                }
                 var transferencia = new DataLayer.Model.Transferencia
                 {
                     ContaDestino = (Conta)cbContaDestino.SelectedValue,
                     ContaOrigem = (Conta)cbContaOrigem.SelectedValue,
-                    Valor=decimal.Parse(txtValor.Text)
+                    Valor=valor
                 };
                 transferencia.Salvar();
             
