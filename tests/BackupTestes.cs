@@ -1,27 +1,17 @@
 using DataLayer.Core;
+using DataLayer.Model;
 using SharpCompress.Compressors.LZMA;
 using SistemaControleOrcamentario;
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Xunit;
-using Xunit.v3;
 
-// CreateBackup closes the database for the rest of the process, so the backup tests run last.
+// CreateBackup closes the database under any open client, so no two tests run at once.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
-[assembly: TestCollectionOrderer(typeof(Testes.BackupPorUltimo))]
 
 namespace Testes
 {
-    public class BackupPorUltimo : ITestCollectionOrderer
-    {
-        public IReadOnlyCollection<TTestCollection> OrderTestCollections<TTestCollection>(IReadOnlyCollection<TTestCollection> testCollections) where TTestCollection : Xunit.Sdk.ITestCollection
-        {
-            return testCollections.OrderBy(c => c.TestCollectionDisplayName.Contains(nameof(BackupTestes))).ToList();
-        }
-    }
-
     public class BackupTestes
     {
         static readonly string Pasta = AppDomain.CurrentDomain.BaseDirectory + "db/";
@@ -42,6 +32,9 @@ namespace Testes
                     lido += lzma.Read(banco, lido, (int)tamanho - lido);
             }
             Assert.Equal(File.ReadAllBytes(Pasta + "database.db"), banco);
+
+            var conta = DataLayerTestes.NovaConta();
+            Assert.Contains(Conta.GetAll(), c => c.ID == conta.ID);
         }
 
         [Fact]

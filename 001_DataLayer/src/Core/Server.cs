@@ -37,7 +37,7 @@ namespace DataLayer.Core
         {
             if (!_isStarted)
             {
-                _config = Db4oFactory.Configure();
+                _config = Db4oFactory.NewConfiguration();
                 // The index and unique constraint are set on the field behind the auto-property
                 // ID. Renaming ID or giving it an explicit field stops them from applying.
                 _config.ObjectClass(typeof(Model.Lancamento)).ObjectField("<ID>k__BackingField").Indexed(true);
@@ -110,6 +110,7 @@ namespace DataLayer.Core
 
         public static IObjectContainer OpenClient()
         {
+            StartServer(); //reopen after CreateBackup
             _nConn++;
             return _server.OpenClient();
         }
@@ -123,8 +124,8 @@ namespace DataLayer.Core
 
         #region public methods
         /// <summary>
-        /// The server is closed first so the file is read in a consistent state. It is not reopened
-        /// here.
+        /// The server is closed first so the file is read in a consistent state. The next
+        /// OpenClient opens it again.
         /// </summary>
         public static void CreateBackup()
         {
