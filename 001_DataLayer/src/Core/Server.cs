@@ -94,8 +94,8 @@ namespace DataLayer.Core
                 cat1.TipoLancamento = Categoria.eTipoLancamento.Saida;
                 cat1.Salvar();
 
-                s.IDTransferenciaOut = cat.ID;
-                s.IDTransferenciaIN = cat1.ID;
+                s.IDTransferenciaOut = cat1.ID;
+                s.IDTransferenciaIN = cat.ID;
 
                 // Saved only after both categories exist. A failure before this point leaves
                 // Version at 0, and the categories are created again on the next start.
