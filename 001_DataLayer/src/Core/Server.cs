@@ -103,6 +103,7 @@ namespace DataLayer.Core
                 client.Store(s);
                 client.Commit();
             }
+            CloseClient(client);
         }
         #endregion
 
