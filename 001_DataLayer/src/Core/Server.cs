@@ -44,8 +44,8 @@ namespace DataLayer.Core
                 _config.Add(new UniqueFieldValueConstraint(typeof(Model.Lancamento), "<ID>k__BackingField"));
                 _config.ObjectClass(typeof(Model.Categoria)).ObjectField("<ID>k__BackingField").Indexed(true);
                 _config.Add(new UniqueFieldValueConstraint(typeof(Model.Categoria), "<ID>k__BackingField"));
-                _config.ObjectClass(typeof(Model.Lancamento)).ObjectField("<ID>k__BackingField").Indexed(true);
-                _config.Add(new UniqueFieldValueConstraint(typeof(Model.Lancamento), "<ID>k__BackingField"));
+                _config.ObjectClass(typeof(Model.Conta)).ObjectField("<ID>k__BackingField").Indexed(true);
+                _config.Add(new UniqueFieldValueConstraint(typeof(Model.Conta), "<ID>k__BackingField"));
                 _isStarted = true;
                 _directoryDatabaseLocation = AppDomain.CurrentDomain.BaseDirectory + "db\\";
                 _databaseLocation = AppDomain.CurrentDomain.BaseDirectory + "db\\database.db";
