@@ -63,7 +63,7 @@ namespace DataLayer.Model
             }
             client.Store(this);
 
-            // A failed commit is rolled back and swallowed; the caller gets no error.
+            // A failed commit is rolled back and the error goes on to the caller.
             try
             {
                 client.Commit();
@@ -71,6 +71,8 @@ namespace DataLayer.Model
             catch (Exception)
             {
                 client.Rollback();
+                Server.CloseClient(client);
+                throw;
             }
             Server.CloseClient(client);
         }

@@ -32,8 +32,8 @@ namespace DataLayer.Model
             var client = Server.OpenClient();
             client.Store(this);
 
-            // A failed commit is rolled back and swallowed, so the caller is not told that nothing
-            // was saved.
+            // A failed commit is rolled back and the error goes on to the caller, so it is told that
+            // nothing was saved.
             try
             {
                 client.Commit();
@@ -41,6 +41,8 @@ namespace DataLayer.Model
             catch (Exception)
             {
                 client.Rollback();
+                Server.CloseClient(client);
+                throw;
             }
             Server.CloseClient(client);
         }

@@ -41,6 +41,8 @@ namespace DataLayer.Model
             catch (Exception)
             {
                 client.Rollback();
+                Server.CloseClient(client);
+                throw;
             }
             Server.CloseClient(client);
         }
