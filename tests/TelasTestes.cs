@@ -93,12 +93,11 @@ namespace Testes
         }
 
         [Fact]
-        public void TransferenciaSemValorAvisaENaoLanca()
+        public void TransferenciaSemContaOuSemValorAvisaENaoLanca()
         {
             var origem = DataLayerTestes.NovaConta();
             var tela = Abrir<SistemaControleOrcamentario.Forms.Transferencia>("mnuTransferencia");
             var cbOrigem = Campo<ComboBox>(tela, "cbContaOrigem");
-            cbOrigem.SelectedItem = cbOrigem.Items.Cast<Conta>().Single(c => c.ID == origem.ID);
             var avisos = new List<string>();
             var fechar = new Timer { Interval = 100 };
             fechar.Tick += (s, e) =>
@@ -111,10 +110,15 @@ namespace Testes
             };
             fechar.Start();
 
+            cbOrigem.SelectedIndex = -1;
+            Campo<TextBox>(tela, "txtValor").Text = 50M.ToString();
+            Campo<Button>(tela, "btnLancar").PerformClick();
+            cbOrigem.SelectedItem = cbOrigem.Items.Cast<Conta>().Single(c => c.ID == origem.ID);
+            Campo<TextBox>(tela, "txtValor").Text = "";
             Campo<Button>(tela, "btnLancar").PerformClick();
             fechar.Stop();
 
-            Assert.Equal(new[] { "TRANSFERÊNCIA" }, avisos);
+            Assert.Equal(new[] { "TRANSFERÊNCIA", "TRANSFERÊNCIA" }, avisos);
             Assert.Equal(0M, Conta.GetAllSaldo().Single(s => s.Conta.ID == origem.ID).Saldo);
         }
     }

@@ -27,7 +27,13 @@ namespace SistemaControleOrcamentario.Forms
            
 
                 // With no ValueMember, SelectedValue is the Conta item itself. The amount is read in
-                // the current culture; empty or non-numeric text is reported and nothing is saved.
+                // the current culture; empty or non-numeric text, or no account, is reported and
+                // nothing is saved.
+                if (cbContaOrigem.SelectedValue == null || cbContaDestino.SelectedValue == null)
+                {
+                    MessageBox.Show("SELECIONE AS CONTAS", "TRANSFERÊNCIA");
+                    return;
+                }
                 decimal valor;
                 if (!decimal.TryParse(txtValor.Text, out valor))
                 {
