@@ -21,9 +21,7 @@ namespace SistemaControleOrcamentario {
 			var contas=Conta.GetAllSaldo();
 			// The grand total sums every account's Saldo, so negative balances reduce it. For 500
 			// and -120 it is 380.
-			this.txtTotal.Text=(contas.Sum<Conta.ContaSaldo>((Conta.ContaSaldo p) => {
-				return p.Saldo;
-			})).ToString("c");
+			this.txtTotal.Text=contas.Sum(p => p.Saldo).ToString("c");
 			this.dgContaSaldo.DataSource = contas;
 		}
 

@@ -29,17 +29,15 @@ namespace SistemaControleOrcamentario {
 		private void CarregarGrid() {
 			// ToList makes GetAll run once, so the three totals and the grid all use the same
 			// sorted snapshot.
-			var queryable=Lancamento.GetAll().OrderBy((Lancamento p) => {
-				return p.DataPagamento;
-			}).ToList<Lancamento>();
+			var lancamentos=Lancamento.GetAll().OrderBy(p => p.DataPagamento).ToList();
 			// Sign decides the bucket: positive is ENTRADA, negative is SAÍDA, and zero goes in
 			// neither. SAÍDA shows as a negative amount. "c" formats with the current culture.
-			txtEntrada.Text=((queryable.Where<Lancamento>((Lancamento p) => p.Valor>0M).Sum<Lancamento>((Lancamento y) => y.Valor))).ToString("c");
-			txtSaida.Text=((queryable.Where<Lancamento>((Lancamento p) => p.Valor<0M).Sum<Lancamento>((Lancamento y) => y.Valor))).ToString("c");
+			txtEntrada.Text=lancamentos.Where(p => p.Valor>0M).Sum(y => y.Valor).ToString("c");
+			txtSaida.Text=lancamentos.Where(p => p.Valor<0M).Sum(y => y.Valor).ToString("c");
 			// Total equals entrada plus saída. For 100 and -30 it is 70.
-			txtTotal.Text=((queryable.Sum<Lancamento>((Lancamento y) => y.Valor))).ToString("c");
+			txtTotal.Text=lancamentos.Sum(y => y.Valor).ToString("c");
 
-			dataGridView1.DataSource=queryable;
+			dataGridView1.DataSource=lancamentos;
 		}
 
 		protected override void Dispose(bool disposing) {
