@@ -18,7 +18,7 @@ namespace DataLayer.Model
         public Guid ID { get; set; }
         public string Descricao { get; set; }
         public Categoria CategoriaPai { get; set; }
-        public Categoria.eTipoLancamento TipoLancamento { get; set; }
+        public eTipoLancamento TipoLancamento { get; set; }
         #endregion
 
         #region properties
