@@ -82,20 +82,20 @@ namespace DataLayer.Core
             if (s.Version == 0)
             {
                 //create TRANSFERENCIA category
-                var cat = new Categoria();
-                cat.Descricao = "TRANSFERENCIA";
-                cat.TipoLancamento = Categoria.eTipoLancamento.Entrada; //dont matter when is transference
+                var categoriaEntrada = new Categoria();
+                categoriaEntrada.Descricao = "TRANSFERENCIA";
+                categoriaEntrada.TipoLancamento = Categoria.eTipoLancamento.Entrada; //dont matter when is transference
                 // Salvar opens its own client and commits, so the categories exist before their
                 // IDs are recorded.
-                cat.Salvar();
+                categoriaEntrada.Salvar();
 
-                var cat1 = new Categoria();
-                cat1.Descricao = "TRANSFERENCIA";
-                cat1.TipoLancamento = Categoria.eTipoLancamento.Saida;
-                cat1.Salvar();
+                var categoriaSaida = new Categoria();
+                categoriaSaida.Descricao = "TRANSFERENCIA";
+                categoriaSaida.TipoLancamento = Categoria.eTipoLancamento.Saida;
+                categoriaSaida.Salvar();
 
-                s.IDTransferenciaOut = cat1.ID;
-                s.IDTransferenciaIN = cat.ID;
+                s.IDTransferenciaOut = categoriaSaida.ID;
+                s.IDTransferenciaIN = categoriaEntrada.ID;
 
                 // Saved only after both categories exist. A failure before this point leaves
                 // Version at 0, and the categories are created again on the next start.
@@ -138,11 +138,11 @@ namespace DataLayer.Core
             _isStarted = false;
             _config = null;
 
-            byte[] cData = File.ReadAllBytes(_databaseLocation); //read file as byte[]
-            var cData1 = SevenZip.Compression.LZMA.SevenZipHelper.Compress(cData); //compress
+            byte[] data = File.ReadAllBytes(_databaseLocation); //read file as byte[]
+            var compressedData = SevenZip.Compression.LZMA.SevenZipHelper.Compress(data); //compress
             // The bk folder must already exist. The name is the current UTC file time, so each
             // backup gets its own file.
-            File.WriteAllBytes(_directoryDatabaseLocation + "bk\\" + DateTime.Now.ToFileTimeUtc() + ".7zip", cData1); //write to file the compressed database
+            File.WriteAllBytes(_directoryDatabaseLocation + "bk\\" + DateTime.Now.ToFileTimeUtc() + ".7zip", compressedData); //write to file the compressed database
         }
         #endregion
     }
