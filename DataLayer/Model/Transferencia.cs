@@ -30,30 +30,30 @@ namespace DataLayer.Model
             this.ContaDestino = client.Cast<Conta>().Where(p => p.ID == this.ContaDestino.ID).Single();
             // The single System record holds the IDs of the two transfer categories created at
             // startup.
-            var c = client.Cast<System>().Select(s => s).Single();
+            var sistema = client.Cast<System>().Select(s => s).Single();
 
-            Lancamento l = new Lancamento();
-            l.Descricao = "TRANSFERÊNCIA " + this.ContaOrigem.Descricao + " >> " + this.ContaDestino.Descricao;
-            l.Valor = Valor * -1;
-            l.ID = Guid.NewGuid();
-            l.Conta = this.ContaOrigem;
-            l.DataPagamento = DateTime.Now;
-            l.DataVencimento = DateTime.Now;
-            l.Categoria = client.Cast<Categoria>().Where(p => p.ID == c.IDTransferenciaOut).Single();
+            Lancamento lancamentoOrigem = new Lancamento();
+            lancamentoOrigem.Descricao = "TRANSFERÊNCIA " + this.ContaOrigem.Descricao + " >> " + this.ContaDestino.Descricao;
+            lancamentoOrigem.Valor = Valor * -1;
+            lancamentoOrigem.ID = Guid.NewGuid();
+            lancamentoOrigem.Conta = this.ContaOrigem;
+            lancamentoOrigem.DataPagamento = DateTime.Now;
+            lancamentoOrigem.DataVencimento = DateTime.Now;
+            lancamentoOrigem.Categoria = client.Cast<Categoria>().Where(p => p.ID == sistema.IDTransferenciaOut).Single();
 
-            Lancamento l1 = new Lancamento();
-            l1.Descricao = "TRANSFERÊNCIA " + this.ContaOrigem.Descricao + " >> " + this.ContaDestino.Descricao;
-            l1.Valor = Valor;
-            l1.ID = Guid.NewGuid();
-            l1.Conta = this.ContaDestino;
-            l1.DataPagamento = DateTime.Now;
-            l1.DataVencimento = DateTime.Now;
-            l1.Categoria = client.Cast<Categoria>().Where(p => p.ID == c.IDTransferenciaIN).Single();
+            Lancamento lancamentoDestino = new Lancamento();
+            lancamentoDestino.Descricao = "TRANSFERÊNCIA " + this.ContaOrigem.Descricao + " >> " + this.ContaDestino.Descricao;
+            lancamentoDestino.Valor = Valor;
+            lancamentoDestino.ID = Guid.NewGuid();
+            lancamentoDestino.Conta = this.ContaDestino;
+            lancamentoDestino.DataPagamento = DateTime.Now;
+            lancamentoDestino.DataVencimento = DateTime.Now;
+            lancamentoDestino.Categoria = client.Cast<Categoria>().Where(p => p.ID == sistema.IDTransferenciaIN).Single();
 
             // Both entries and the transfer go into one commit, so they are stored together or not
             // at all.
-            client.Store(l);
-            client.Store(l1);
+            client.Store(lancamentoOrigem);
+            client.Store(lancamentoDestino);
             client.Store(this);
 
             try
